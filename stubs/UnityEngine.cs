@@ -8,8 +8,17 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
 
+        public string name;
+        public bool activeInHierarchy = true;
+
         public GameObject(string name)
         {
+            this.name = name;
+        }
+
+        public void SetActive(bool value)
+        {
+            activeInHierarchy = value;
         }
 
         public T AddComponent<T>() where T : Component, new()
@@ -21,6 +30,14 @@ namespace UnityEngine
             return component;
         }
 
+        public void SendMessage(string methodName)
+        {
+            foreach (Component component in components)
+            {
+                Call(component, methodName);
+            }
+        }
+
         static void Call(Component component, string methodName)
         {
             component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
@@ -30,9 +47,38 @@ namespace UnityEngine
     public class Component
     {
         public GameObject gameObject;
+
+        public T GetComponent<T>() where T : Component
+        {
+            return gameObject.components.Find(component => component is T) as T;
+        }
+    }
+
+    public class Animator : Component
+    {
+        readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
+
+        public void SetBool(string name, bool value)
+        {
+            bools[name] = value;
+        }
+
+        public bool GetBool(string name)
+        {
+            bools.TryGetValue(name, out bool value);
+            return value;
+        }
     }
 
     public class MonoBehaviour : Component
+    {
+    }
+}
+
+namespace UnityEngine.SceneManagement
+{
+    // Empty: only so that a script's using UnityEngine.SceneManagement resolves.
+    public static class SceneManager
     {
     }
 }

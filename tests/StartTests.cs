@@ -34,4 +34,11 @@ public class StartTests
         Assert.Contains("加载Nope时出现错误", output);
         Assert.EndsWith("加载完毕" + Environment.NewLine, output);
     }
+
+    [Fact]
+    public void AnimEventsSetsTheBoolToWhetherTheWatchedObjectIsActive()
+    {
+        string nl = Environment.NewLine;
+        Assert.Equal("Door = True" + nl + "Door = False" + nl, Run("on\noff\n", "anim", "Door"));
+    }
 }
